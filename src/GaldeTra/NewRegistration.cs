@@ -30,7 +30,7 @@ namespace GaldeTra
 
                 // The version and machine name are packed into the ZCode and Phone fields after a
                 // pipe, so the server must split them back out.
-                string Michellversion = GetMitchelVersion();
+                string Michellversion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
                 string Macinename = GetMachineName();
 
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
@@ -232,7 +232,7 @@ namespace GaldeTra
             try
             {
 
-                string Michellversion = GetMitchelVersion();
+                string Michellversion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
                 string Macinename = GetMachineName();
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["CName"] = cName;

@@ -192,7 +192,7 @@ namespace GaldeTra
                 // Nothing runs until the agreement box is ticked.
                 if (checkBox1.Checked == true)
                 {
-                    if (GetMitchelVersionforinstall() =="NA")
+                    if (ZenviLio.GetMitchelinfo.GetMitchelVersion =="NA")
                     {
                         // The OK button is relabelled "Continue" for this box only. Unregister
                         // follows straight after so later message boxes keep their normal labels.
