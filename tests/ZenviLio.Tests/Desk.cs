@@ -28,6 +28,9 @@ namespace ZenviLio.Tests
         readonly string requestsLog = Path.Combine(StubData, "requests.log");
         readonly int requestsBefore;
         readonly Timer boxes = new Timer { Interval = 100 };
+        readonly List<string> texts = new List<string>();
+        string[] answers = new string[0];
+        int waited = 0;
 
         public Desk()
         {
@@ -40,41 +43,43 @@ namespace ZenviLio.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DWWSessionManagerInstaller.msi"), Path.Combine(Folder, "DWWSessionManagerInstaller.msi"), true);
             Clean();
             requestsBefore = File.ReadAllText(requestsLog).Length;
+            boxes.Tick += PressBoxButton;
+            boxes.Start();
         }
 
         /// <summary>
         /// Presses, in turn, the named button of each message box that opens; the boxes' texts
-        /// are collected in the list returned. A box without that button gets its first button
-        /// pressed after ten seconds and is marked in the list, so that the test fails instead of
-        /// waiting.
+        /// are collected in the list returned. A box without that button, or one more than
+        /// named, gets its first button pressed after ten seconds and is marked in the list, so
+        /// that the test fails instead of waiting.
         /// </summary>
         public List<string> Answer(params string[] buttons)
         {
-            var texts = new List<string>();
-            int waited = 0;
-            boxes.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (box == null || texts.Count >= buttons.Length)
-                {
-                    return;
-                }
-                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == buttons[texts.Count]);
-                if (button == null && ++waited > 100)
-                {
-                    button = box.Controls.OfType<Button>().First();
-                    text = "(no " + buttons[texts.Count] + " button) " + text;
-                }
-                if (button != null)
-                {
-                    waited = 0;
-                    texts.Add(text);
-                    button.PerformClick();
-                }
-            };
-            boxes.Start();
+            answers = buttons;
             return texts;
+        }
+
+        void PressBoxButton(object sender, EventArgs e)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+            if (box == null)
+            {
+                return;
+            }
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            string wanted = texts.Count < answers.Length ? answers[texts.Count] : "no";
+            var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == wanted);
+            if (button == null && ++waited > 100)
+            {
+                button = box.Controls.OfType<Button>().First();
+                text = "(no " + wanted + " button) " + text;
+            }
+            if (button != null)
+            {
+                waited = 0;
+                texts.Add(text);
+                button.PerformClick();
+            }
         }
 
         public static T Open<T>(T form) where T : Form

@@ -50,13 +50,5 @@ namespace ZenviLio.Tests
             Assert.True(SpinWait.SpinUntil(() => File.Exists(uploaded) && File.ReadAllText(uploaded) == File.ReadAllText(log), 10000));
             Assert.Empty(Application.OpenForms);
         }
-
-        [Fact]
-        public void FinishEndsTheProgram()
-        {
-            var done = Open(new QUAREBEXConfirmInstallation());
-            Click(done, "btnFinish");
-            Assert.Empty(Application.OpenForms);
-        }
     }
 }

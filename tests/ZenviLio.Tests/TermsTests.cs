@@ -55,6 +55,8 @@ namespace ZenviLio.Tests
             Assert.NotNull(Find<QUAREBEXConfirmInstallation>("QUAREBEXConfirmInstallation"));
             Assert.Equal(new[] { "Test Garage", "555-0100", "owner@test.example", "1" }, Dealer(code).Where((field, i) => i == 1 || i == 7 || i == 13 || i == 15));
             Assert.Contains("Installation Confirmed.", File.ReadAllText(Directory.GetFiles(Folder, code + "_TALSAVEXServiceLink3.0_*_Log.txt").Single()));
+            Click(Find<QUAREBEXConfirmInstallation>("QUAREBEXConfirmInstallation"), "btnFinish");
+            Assert.Empty(Application.OpenForms);
         }
 
         [Fact]
