@@ -76,7 +76,7 @@ namespace ZenviLio
             common._TALSAVEXSalesRep = txtSalesRep.Text;
             SetProxy();
             // 1: the validated dealer, whose code common already holds; 2: a new registration.
-            common._formUsed = (validatedDealerCode != null && validatedDealerCode == txtDealerCode.Text) ? 1 : 2;
+            common._formUsed = validatedDealerCode == txtDealerCode.Text ? 1 : 2;
             new QUAREBEXWelcome().Show();
             this.Hide();
         }
