@@ -25,22 +25,34 @@ namespace ZenviLio.Tests
         }
 
         [Fact]
-        public void WithoutDotNet35TheSetupOffersItAndExits()
+        public void WithoutDotNet35OkRunsItsSetupAndExits()
         {
             string registry = Path.Combine(Path.GetTempPath(), "zenvilio-without-3.5");
-            Directory.CreateDirectory(Path.Combine(registry, "LocalMachine", "software", "microsoft", "net framework setup", "ndp"));
-            var start = new ProcessStartInfo("mono", "ZenviLio.exe") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+            string ndp = Path.Combine(registry, "LocalMachine", "software", "microsoft", "net framework setup", "ndp");
+            if (Directory.Exists(registry))
+            {
+                Directory.Delete(registry, true);
+            }
+            Directory.CreateDirectory(ndp);
+            var start = new ProcessStartInfo("mono", "ZenviLio.exe") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, RedirectStandardError = true };
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
             using (var setup = Process.Start(start))
             {
-                Shell("timeout 20 xdotool search --sync --name TALSAVEXServiceLink1.0 windowfocus --sync key Escape");
+                Shell("timeout 20 xdotool search --sync --name TALSAVEXServiceLink1.0 windowfocus --sync key Return");
                 bool exited = setup.WaitForExit(20000);
                 if (!exited)
                 {
                     setup.Kill();
                 }
                 Assert.True(exited);
+                Assert.Equal(0, setup.ExitCode);
+                Assert.Equal("", setup.StandardError.ReadToEnd());
             }
+            for (int i = 0; i < 50 && !Directory.Exists(Path.Combine(ndp, "v3.5")); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(Directory.Exists(Path.Combine(ndp, "v3.5")));
         }
     }
 }
