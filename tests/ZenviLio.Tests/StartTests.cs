@@ -48,11 +48,7 @@ namespace ZenviLio.Tests
                 Assert.Equal(0, setup.ExitCode);
                 Assert.Equal("", setup.StandardError.ReadToEnd());
             }
-            for (int i = 0; i < 50 && !Directory.Exists(Path.Combine(ndp, "v3.5")); i++)
-            {
-                System.Threading.Thread.Sleep(100);
-            }
-            Assert.True(Directory.Exists(Path.Combine(ndp, "v3.5")));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Directory.Exists(Path.Combine(ndp, "v3.5")), 5000));
         }
     }
 }
