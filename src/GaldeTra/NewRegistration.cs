@@ -244,6 +244,7 @@ namespace GaldeTra
                 arguments["Phone"] = phone;
                 // Here the IPAddress field carries the machine name, not the IPAddress argument.
                 arguments["IPAddress"] = Macinename;
+                arguments["ExistingCFAID"] = ExistingCFAID;
 
                 arguments["AdminContactName"] = AdminContactName;
                 arguments["AdminContactPhone"] = AdminContactPhone;
@@ -413,9 +414,10 @@ namespace GaldeTra
                 proc.StartInfo.UseShellExecute = true;
                 proc.StartInfo.FileName = "msiexec.exe";
                 // The package is given by a relative path, so it is looked up in the working
-                // directory. /quiet and /qn give no UI, and /l* writes the full msiexec log to
-                // log.cap.
+                // directory, the program's folder. /quiet and /qn give no UI, and /l* writes the
+                // full msiexec log to log.cap.
                 proc.StartInfo.Arguments = "/x DWWSessionManagerInstaller.msi /quiet /qn /l* log.cap";
+                proc.StartInfo.WorkingDirectory = Application.StartupPath;
                 proc.Start();
                 // Blocks the calling thread until msiexec exits.
                 proc.WaitForExit();
@@ -423,7 +425,7 @@ namespace GaldeTra
             }
             catch (Exception ex)
             {
-                GaldeTra.common.SetLogMessage("Error In Uninstalling Software TALSAVEX ServiceLink");
+                GaldeTra.common.SetLogMessage("Error In Uninstalling Software TALSAVEX ServiceLink : " + ex.Message);
             }
         }
 

@@ -210,8 +210,8 @@ namespace GaldeTra
                             {
                                 Cursor.Current = Cursors.WaitCursor;
                                 this.Refresh();
-                                // Cancel is disabled while installing. Only the catch blocks turn
-                                // it back on.
+                                // Cancel is disabled while installing. The catch block and a
+                                // missing dealer code turn it back on.
                                 btnCancel.Enabled = false;
                                 // Only mode 2 registers here. In other modes the dealer code must
                                 // already be set in common, or the check below stops the flow.
@@ -225,6 +225,8 @@ namespace GaldeTra
                                 {
                                     common.SetLogMessage("Some problem occurred in installation. Please Check your network connection.");
                                     MessageBox.Show(this, "Some problem occurred in installation. Please Check your network connection.", "TALSAVEX", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    Cursor.Current = Cursors.Default;
+                                    btnCancel.Enabled = true;
                                     return;
                                 }
                                 if (ServiceIsExisted)
@@ -288,6 +290,9 @@ namespace GaldeTra
                                     // defaults to true here.
                                     startInfo.FileName = msiPath;
                                     startInfo.Arguments = argumentValues;
+                                    // log.txt is written in the working directory, which is the
+                                    // folder it is read from below.
+                                    startInfo.WorkingDirectory = Application.StartupPath;
                                     Process proc = Process.Start(startInfo);
                                     // Blocks the UI thread until the installer exits, so the log
                                     // is complete before it is read below.
@@ -370,6 +375,8 @@ namespace GaldeTra
                             {
                                 common.SetLogMessage("Some problem occurred in installation. Please Check your network connection.");
                                 MessageBox.Show(this, "Some problem occurred in installation. Please Check your network connection.", "TALSAVEX", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                Cursor.Current = Cursors.Default;
+                                btnCancel.Enabled = true;
                                 return;
                             }
                             if (ServiceIsExisted)
@@ -426,6 +433,7 @@ namespace GaldeTra
                                 ProcessStartInfo startInfo = new ProcessStartInfo();
                                 startInfo.FileName = msiPath;
                                 startInfo.Arguments = argumentValues;
+                                startInfo.WorkingDirectory = Application.StartupPath;
                                 Process proc = Process.Start(startInfo);
                                 proc.WaitForExit();
                                 proc.Close();

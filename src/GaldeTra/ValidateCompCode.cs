@@ -155,7 +155,7 @@ namespace GaldeTra
                     timeout
                 );
                 byte[] bytes = arr.downloadData(url, querystring);
-                returnValue = System.Text.Encoding.ASCII.GetString(bytes);
+                returnValue = System.Text.Encoding.UTF8.GetString(bytes);
             }
             catch (Exception e)
             {

@@ -152,7 +152,7 @@ namespace GaldeTra
 
 
         /// <summary>
-        /// Returns the response body as ASCII text, or an empty string if the request fails.
+        /// Returns the response body as UTF-8 text, or an empty string if the request fails.
         /// Failures are logged and shown here, and nothing is rethrown to the caller.
         /// </summary>
         public string DownloadFileEx(string url, System.Collections.Specialized.NameValueCollection querystring)
@@ -180,9 +180,7 @@ namespace GaldeTra
                     timeout
                 );
                 byte[] bytes = arr.downloadData(url, querystring);
-                // ASCII decoding replaces every non-ASCII byte with '?', so accented dealer names
-                // or addresses arrive altered.
-                returnValue = System.Text.Encoding.ASCII.GetString(bytes);
+                returnValue = System.Text.Encoding.UTF8.GetString(bytes);
             }
             catch (Exception e)
             {

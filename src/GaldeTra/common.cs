@@ -62,9 +62,12 @@ namespace GaldeTra
         /// </summary>
         public static void SetLogMessage(String logMessage)
         {
-            _InstallerLog.Append(logMessage);
-            CreateLog(_InstallerLog.ToString());
-            _InstallerLog.Remove(0, _InstallerLog.Length);
+            lock (_InstallerLog)
+            {
+                _InstallerLog.Append(logMessage);
+                CreateLog(_InstallerLog.ToString());
+                _InstallerLog.Remove(0, _InstallerLog.Length);
+            }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -59,11 +60,22 @@ namespace ZenviLio.Tests
             Assert.Empty(Application.OpenForms);
         }
 
-        [Fact]
-        public void AFailedInstallationShowsTheFailedScreenAndDeletesTheRegistration()
+        /// <summary>
+        /// With the shop software and without it (Continue), the program started from another
+        /// folder than its own.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AFailedInstallationShowsTheFailedScreenAndDeletesTheRegistration(bool shopSoftware)
         {
-            ShopSoftware();
+            if (shopSoftware)
+            {
+                ShopSoftware();
+            }
+            Answer("Continue");
             Directory.CreateDirectory(ServiceFile);
+            Environment.CurrentDirectory = Path.GetTempPath();
 
             Accept();
 
