@@ -124,7 +124,7 @@ namespace GaldeTra
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Dataware 6.2 Setup";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.QUAREBEXConfirmInstallation_Load);
+            this.Load += new System.EventHandler(this.QUAREBEXWelcome_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -108,7 +108,7 @@ namespace GaldeTra
            
         }
 
-        private void QUAREBEXConfirmInstallation_Load(object sender, EventArgs e)
+        private void QUAREBEXWelcome_Load(object sender, EventArgs e)
         {
             // Navigate returns before the page loads. The sleep pauses the UI thread for two
             // seconds and does not wait for the document.
@@ -133,35 +133,35 @@ namespace GaldeTra
                     string Mitchell1DirectoryPath = @"C:\Mitchell1\";
                     if (System.IO.Directory.Exists(Mitchell1DirectoryPath))
                     {
-                        string imageFile = "SMCORE32.MDB";
+                        string dataFile = "SMCORE32.MDB";
 
                         // Searches all subfolders. The loop only records that at least one match
                         // exists.
-                        foreach (string file in System.IO.Directory.GetFiles(Mitchell1DirectoryPath, imageFile, System.IO.SearchOption.AllDirectories))
+                        foreach (string file in System.IO.Directory.GetFiles(Mitchell1DirectoryPath, dataFile, System.IO.SearchOption.AllDirectories))
                         {
                             strMitchellMechanicalVersion = "Mitchell 5.1";
                         }
 
                     }
 
-                    string Mitchell61DirectoryPath = @"C:\Program Files\M1-SK\Teamworks\Manager\Data\";
-                    if (System.IO.Directory.Exists(Mitchell61DirectoryPath))
+                    string Mitchell612DirectoryPath = @"C:\Program Files\M1-SK\Teamworks\Manager\Data\";
+                    if (System.IO.Directory.Exists(Mitchell612DirectoryPath))
                     {
-                        string imageFile = "ShopMgt.mdf";
+                        string dataFile = "ShopMgt.mdf";
 
                         // Searches this folder only, not its subfolders.
-                        foreach (string file in System.IO.Directory.GetFiles(Mitchell61DirectoryPath, imageFile))
+                        foreach (string file in System.IO.Directory.GetFiles(Mitchell612DirectoryPath, dataFile))
                         {
                             strMitchellMechanicalVersion = "Mitchell 6.1.2";
                         }
 
                     }
-                    string Mitchell612DirectoryPath = @"C:\Program Files (x86)\M1-SK\Teamworks\Manager\Data\";
-                    if (System.IO.Directory.Exists(Mitchell612DirectoryPath))
+                    string Mitchell612x86DirectoryPath = @"C:\Program Files (x86)\M1-SK\Teamworks\Manager\Data\";
+                    if (System.IO.Directory.Exists(Mitchell612x86DirectoryPath))
                     {
-                        string imageFile = "ShopMgt.mdf";
+                        string dataFile = "ShopMgt.mdf";
 
-                        foreach (string file in System.IO.Directory.GetFiles(Mitchell612DirectoryPath, imageFile))
+                        foreach (string file in System.IO.Directory.GetFiles(Mitchell612x86DirectoryPath, dataFile))
                         {
                             strMitchellMechanicalVersion = "Mitchell 6.1.2";
                         }
@@ -384,8 +384,8 @@ namespace GaldeTra
                                 // With supported software found, success goes to
                                 // QUAREBEXConfirmInstallation. The details are sent to the web service
                                 // and the success mail goes out only after that screen is shown.
-                                QUAREBEXConfirmInstallation frmContinue = new QUAREBEXConfirmInstallation();
-                                frmContinue.Show();
+                                QUAREBEXConfirmInstallation frmConfirm = new QUAREBEXConfirmInstallation();
+                                frmConfirm.Show();
                                 Cursor.Current = Cursors.Default;
                                 this.Hide();
                                 NewRegistration nregistration = new NewRegistration();
@@ -449,8 +449,8 @@ namespace GaldeTra
                                     // Same success handling as the installed-service branch:
                                     // screen first, then the registration details and success
                                     // mail.
-                                    QUAREBEXConfirmInstallation frmContinue = new QUAREBEXConfirmInstallation();
-                                    frmContinue.Show();
+                                    QUAREBEXConfirmInstallation frmConfirm = new QUAREBEXConfirmInstallation();
+                                    frmConfirm.Show();
                                     Cursor.Current = Cursors.Default;
                                     this.Hide();
                                     NewRegistration nregistration = new NewRegistration();
@@ -524,23 +524,23 @@ namespace GaldeTra
             var serialNos = "";
             if (System.IO.Directory.Exists(dPathx86))
             {
-                DirectoryInfo info5 = new DirectoryInfo(dPathx86);
-                var blah = info5.GetFiles("*.xml");
-                if (blah.Count() > 0)
+                DirectoryInfo serialDirx86 = new DirectoryInfo(dPathx86);
+                var xmlFiles = serialDirx86.GetFiles("*.xml");
+                if (xmlFiles.Count() > 0)
                 {
                     // Takes the newest .xml file by write time and strips ".xml" from its name.
                     // When both roots exist, the non-x86 result replaces the x86 one. The value
                     // stays empty if no file is found.
-                    serialNos = Path.GetFileName(blah.OrderByDescending(f => f.LastWriteTime).First().FullName).Replace(".xml", "");
+                    serialNos = Path.GetFileName(xmlFiles.OrderByDescending(f => f.LastWriteTime).First().FullName).Replace(".xml", "");
                 }
             }
             if (System.IO.Directory.Exists(dPath))
             {
-                DirectoryInfo info6 = new DirectoryInfo(dPath);
-                var blah = info6.GetFiles("*.xml");
-                if (blah.Count() > 0)
+                DirectoryInfo serialDir = new DirectoryInfo(dPath);
+                var xmlFiles = serialDir.GetFiles("*.xml");
+                if (xmlFiles.Count() > 0)
                 {
-                    serialNos = Path.GetFileName(blah.OrderByDescending(f => f.LastWriteTime).First().FullName).Replace(".xml", "");
+                    serialNos = Path.GetFileName(xmlFiles.OrderByDescending(f => f.LastWriteTime).First().FullName).Replace(".xml", "");
                     MessageBox.Show(serialNos);
                 }
             }
