@@ -23,15 +23,15 @@ namespace GaldeTra
         string AdminContactPhone, string AdminContactEmail, string AdminTitle, string AdminLastName, string TALSAVEXSalesRep)
         {
             
-            string DownloadFilePath = String.Empty;
+            string reply = String.Empty;
 
             try
             {
 
                 // The version and machine name are packed into the ZCode and Phone fields after a
                 // pipe, so the server must split them back out.
-                string Michellversion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
-                string Macinename = GetMachineName();
+                string mitchellVersion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
+                string machineName = GetMachineName();
 
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["CName"] = cName;
@@ -40,8 +40,8 @@ namespace GaldeTra
                 arguments["City"] = city;
                 arguments["State"] = state;
                 // For example zip "12345" on machine "SHOP1" is sent as "12345|SHOP1".
-                arguments["ZCode"] = zip + "|" + Macinename;
-                arguments["Phone"] = phone + "|" + Michellversion;
+                arguments["ZCode"] = zip + "|" + machineName;
+                arguments["Phone"] = phone + "|" + mitchellVersion;
                 arguments["IPAddress"] = IPAddress;
                 arguments["ExistingCFAID"] = ExistingCFAID;
                 arguments["AdminContactName"] = AdminContactName;
@@ -53,7 +53,7 @@ namespace GaldeTra
 
                 // Any error is logged and shown to the user here, and the method then returns an
                 // empty string, so callers must treat an empty string as failure.
-                DownloadFilePath = DownloadFileEx(URL, arguments);
+                reply = DownloadFileEx(URL, arguments);
 
             }
             catch (Exception ex)
@@ -61,14 +61,14 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error Message Create New Registration: " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
 
         public string DeleteNewRegistration(string DealerCode)
         {
 
-            string DownloadFilePath = string.Empty;
+            string reply = string.Empty;
 
             try
             {
@@ -78,7 +78,7 @@ namespace GaldeTra
                 arguments["DealerCode"] = DealerCode;
 
 
-                DownloadFilePath = DownloadFileEx(DeletenewRegURL, arguments);
+                reply = DownloadFileEx(DeletenewRegURL, arguments);
 
 
             }
@@ -87,7 +87,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error Message Create Delete Registration: " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
 
@@ -97,17 +97,17 @@ namespace GaldeTra
         {
 
 
-            string DownloadFilePath = string.Empty;
+            string reply = string.Empty;
 
             try
             {
-                String DeletenewRegURL = "https://services.example/SendMailOnSucessInstall.aspx";
+                String SendMailURL = "https://services.example/SendMailOnSucessInstall.aspx";
 
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["DealerCode"] = DealerCode;
 
 
-                DownloadFilePath = DownloadFileEx(DeletenewRegURL, arguments);
+                reply = DownloadFileEx(SendMailURL, arguments);
 
 
             }
@@ -116,7 +116,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error In SendSucessMailNewRegistration  " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
 
@@ -125,11 +125,11 @@ namespace GaldeTra
         {
             
 
-            string DownloadFilePath = string.Empty;
+            string reply = string.Empty;
 
             try
             {
-                String DeletenewRegURL = "https://services.example/TALSAVEXWebServiceCallPage.aspx";
+                String WebServiceCallURL = "https://services.example/TALSAVEXWebServiceCallPage.aspx";
 
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["DealerCode"] = DealerCode;
@@ -147,7 +147,7 @@ namespace GaldeTra
                 arguments["AdminTitle"] = AdminTitle;
          
 
-                DownloadFilePath = DownloadFileEx(DeletenewRegURL, arguments);
+                reply = DownloadFileEx(WebServiceCallURL, arguments);
 
 
             }
@@ -156,7 +156,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error In SendSucessMailNewRegistration  " + ex.Message);
                 GaldeTra.common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace GaldeTra
         /// </summary>
         public string GetDealerinfoforNewRegistration(string DealerCode)
         {
-            string DownloadFilePath = string.Empty;
+            string reply = string.Empty;
            
             string _dlrCode = string.Empty;
             string _dlrName = string.Empty;
@@ -176,21 +176,21 @@ namespace GaldeTra
             string _AdminContactName = string.Empty;
             try
             {
-                string NewRegistratioGnetDealerStatusURL = "https://services.example/TokenCheck.aspx";
+                string DealerStatusURL = "https://services.example/TokenCheck.aspx";
 
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["DealerCode"] = DealerCode;
-                DownloadFilePath = DownloadFileEx(NewRegistratioGnetDealerStatusURL, arguments);
+                reply = DownloadFileEx(DealerStatusURL, arguments);
                 
 
-                if (!(String.IsNullOrEmpty(DownloadFilePath)))
+                if (!(String.IsNullOrEmpty(reply)))
                 {
 
                     // The reply must have at least seven fields split by semicolons; fewer throws
                     // an index error, which is caught below.
-                    if (DownloadFilePath.IndexOf(";") > -1)
+                    if (reply.IndexOf(";") > -1)
                     {
-                        String[] values = DownloadFilePath.Split(';');
+                        String[] values = reply.Split(';');
                         _dlrCode = values[0];
                         _dlrName = values[1];
                         _streetaddress = values[2];
@@ -218,7 +218,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error In GetDealerinfoforNewRegistration  " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
 
@@ -227,13 +227,13 @@ namespace GaldeTra
         {
             string CancelURL = "https://services.example/SendMailToVendorOnCancel.aspx";
 
-            string DownloadFilePath = string.Empty;
+            string reply = string.Empty;
 
             try
             {
 
-                string Michellversion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
-                string Macinename = GetMachineName();
+                string mitchellVersion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
+                string machineName = GetMachineName();
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["CName"] = cName;
                 arguments["POC"] = POC;
@@ -243,7 +243,7 @@ namespace GaldeTra
                 arguments["ZCode"] = zip;
                 arguments["Phone"] = phone;
                 // Here the IPAddress field carries the machine name, not the IPAddress argument.
-                arguments["IPAddress"] = Macinename;
+                arguments["IPAddress"] = machineName;
                 arguments["ExistingCFAID"] = ExistingCFAID;
 
                 arguments["AdminContactName"] = AdminContactName;
@@ -252,7 +252,7 @@ namespace GaldeTra
                 arguments["AdminTitle"] = AdminTitle;
                 arguments["AdminLastName"] = AdminLastName;
 
-                DownloadFilePath = DownloadFileEx(CancelURL, arguments);
+                reply = DownloadFileEx(CancelURL, arguments);
 
             }
             catch (Exception ex)
@@ -260,7 +260,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error Message Create New Registration: " + ex.Message);
                 GaldeTra.common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace GaldeTra
         public string GetMitchelVersion()
         {
             string path32 = "C:\\Mitchell1\\";
-            string mitchel_51 = "NA";
+            string mitchellVersion = "NA";
 
             if (Directory.Exists(path32))
             {
@@ -278,7 +278,7 @@ namespace GaldeTra
                 String[] Files = Directory.GetFiles(path32, "SMCORE32.MDB", System.IO.SearchOption.AllDirectories);
                 foreach (string file in Files)
                 {
-                    mitchel_51 = "Mitchell 5.1";               
+                    mitchellVersion = "Mitchell 5.1";               
                 }
             }
 
@@ -290,7 +290,7 @@ namespace GaldeTra
 
                 foreach (string file in Files)
                 {
-                    mitchel_51 = "Mitchell 6.1.2";
+                    mitchellVersion = "Mitchell 6.1.2";
                 }
             }
 
@@ -302,17 +302,16 @@ namespace GaldeTra
 
              foreach (string file in Files)
              {
-                 mitchel_51 = "Mitchell 6.1.2";
+                 mitchellVersion = "Mitchell 6.1.2";
              }
             }
 
-            return mitchel_51;
+            return mitchellVersion;
         }
 
         public string GetMachineName()
         {
-            string Strhostname = Environment.MachineName;
-            return Strhostname;
+            return Environment.MachineName;
         }
 
         /// <summary>
@@ -322,7 +321,7 @@ namespace GaldeTra
         public String DownloadFileEx(string url, NameValueCollection querystring)
         {
 
-            string DOWNLOADPATH = string.Empty;
+            string reply = string.Empty;
             try
             {            
 
@@ -337,14 +336,14 @@ namespace GaldeTra
 
                 byte[] downloadbuffer = objasr.downloadData(url, querystring);
 
-                DOWNLOADPATH = System.Text.Encoding.ASCII.GetString(downloadbuffer);
+                reply = System.Text.Encoding.ASCII.GetString(downloadbuffer);
             }
             catch (Exception ex)
             {
                 GaldeTra.common.SetLogMessage("Error Message in New Registration in Download File : " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DOWNLOADPATH;
+            return reply;
 
         }
 
@@ -362,9 +361,9 @@ namespace GaldeTra
 
                 return;
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                GaldeTra.common.SetLogMessage("Error Message in New Registration in CheckExistingProductAndUninstall : " + ex1.Message);
+                GaldeTra.common.SetLogMessage("Error Message in New Registration in CheckExistingProductAndUninstall : " + ex.Message);
                 common.GenericExceptionMessage();
                 return;
             }
@@ -429,10 +428,10 @@ namespace GaldeTra
             }
         }
 
-        public string SendUpdatedvalustoSXMfornewEXE(string DealerCode, string Michellversion, string Macinename, string IPaddress, string ExistingCFAID)
+        public string SendUpdatedvalustoSXMfornewEXE(string DealerCode, string mitchellVersion, string machineName, string IPaddress, string ExistingCFAID)
         {
-            String DeletenewRegURL = "https://services.example/TALSAVEXUpdateShopInfo.aspx";
-            string DownloadFilePath = string.Empty;
+            String UpdateShopInfoURL = "https://services.example/TALSAVEXUpdateShopInfo.aspx";
+            string reply = string.Empty;
 
             try
             {
@@ -440,13 +439,13 @@ namespace GaldeTra
                 // machine name, and City the IP address.
                 NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["DealerCode"] = DealerCode;
-                arguments["POC"] = Michellversion;
-                arguments["Address"] = Macinename;
+                arguments["POC"] = mitchellVersion;
+                arguments["Address"] = machineName;
                 arguments["City"] = IPaddress;
                 arguments["ExistingCFAID"] = ExistingCFAID;
 
 
-                DownloadFilePath = DownloadFileEx(DeletenewRegURL, arguments);
+                reply = DownloadFileEx(UpdateShopInfoURL, arguments);
 
 
             }
@@ -455,7 +454,7 @@ namespace GaldeTra
                 GaldeTra.common.SetLogMessage("Error In SendUpdatedvalustoSXMfornewEXE  " + ex.Message);
                 common.GenericExceptionMessage();
             }
-            return DownloadFilePath;
+            return reply;
         }
       }
     }
