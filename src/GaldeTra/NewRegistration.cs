@@ -327,12 +327,7 @@ namespace GaldeTra
 
                 int downloadBUFFERSIZE = 4096;
                 int uploadBUFFERSIZE = 4096;
-                string proxyServerIPAddress = common._proxyServerIPAddress;
-                string proxyServerPort = common._proxyServerPort;
-                string proxyPassword = common._proxyPassword;
-                string proxyUsername = common._proxyUsername;
-
-                AsynchRequestResponse objasr = new AsynchRequestResponse(proxyServerIPAddress, proxyServerPort, proxyUsername, proxyPassword, uploadBUFFERSIZE, downloadBUFFERSIZE);
+                AsynchRequestResponse objasr = new AsynchRequestResponse(common._proxyServerIPAddress, common._proxyServerPort, common._proxyUsername, common._proxyPassword, uploadBUFFERSIZE, downloadBUFFERSIZE);
 
                 byte[] downloadbuffer = objasr.downloadData(url, querystring);
 

@@ -138,21 +138,16 @@ namespace GaldeTra
             string returnValue = string.Empty;
             try
             {
-                int connectTimeout = 4096;
-                int timeout = 4096;
-
-                string proxyServerAddress = common._proxyServerIPAddress;
-                string proxyPort = common._proxyServerPort;
-                string proxyPassword = common._proxyPassword;
-                string proxyUsername = common._proxyUsername;
+                int uploadBufferSize = 4096;
+                int downloadBufferSize = 4096;
 
                 AsynchRequestResponse arr = new AsynchRequestResponse(
-                    proxyServerAddress,
-                    proxyPort,
-                    proxyUsername,
-                    proxyPassword,
-                    connectTimeout,
-                    timeout
+                    common._proxyServerIPAddress,
+                    common._proxyServerPort,
+                    common._proxyUsername,
+                    common._proxyPassword,
+                    uploadBufferSize,
+                    downloadBufferSize
                 );
                 byte[] bytes = arr.downloadData(url, querystring);
                 returnValue = System.Text.Encoding.UTF8.GetString(bytes);

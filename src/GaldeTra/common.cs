@@ -201,13 +201,9 @@ namespace GaldeTra
                 arguments["dealerID"] = "";
                 arguments["isCompressed"] = "0";
                 arguments["inboxFileToDelete"] = "";
-                string proxyServerIPAddress = _proxyServerIPAddress;
-                string proxyServerPort = _proxyServerPort;
-                string proxyPassword = _proxyPassword;
-                string proxyUsername = _proxyUsername;
                 int uploadBUFFERSIZE = 4096;
                 int downloadBUFFERSIZE = 4096;
-                AsynchRequestResponse objasr = new AsynchRequestResponse(proxyServerIPAddress, proxyServerPort, proxyUsername, proxyPassword, uploadBUFFERSIZE, downloadBUFFERSIZE);
+                AsynchRequestResponse objasr = new AsynchRequestResponse(_proxyServerIPAddress, _proxyServerPort, _proxyUsername, _proxyPassword, uploadBUFFERSIZE, downloadBUFFERSIZE);
      	        
 		        objasr.uploadData(URL, arguments, FilePath);
             }
