@@ -43,12 +43,10 @@ namespace GaldeTra
         }
         public string GetIPAddress()
         {
-            string strHostName = string.Empty;
-            strHostName = System.Environment.MachineName;
+            string strHostName = System.Environment.MachineName;
             IPHostEntry ipEntry = System.Net.Dns.GetHostByName(strHostName);
-            IPAddress[] addr = ipEntry.AddressList;
             // Uses the first address reported for the machine name.
-            return addr[0].ToString();
+            return ipEntry.AddressList[0].ToString();
         }
         private void GetDealerCodeForNewRegistration()
         {
@@ -188,7 +186,6 @@ namespace GaldeTra
             }
             try
             {
-                string msg = string.Empty;
                 // Nothing runs until the agreement box is ticked.
                 if (checkBox1.Checked == true)
                 {
@@ -198,9 +195,8 @@ namespace GaldeTra
                         // follows straight after so later message boxes keep their normal labels.
                         MessageBoxManager.OK = "Continue";
                         MessageBoxManager.Register();
-                        string strCaption = "TALSAVEX";
                         DialogResult dr1 = MessageBox.Show("No Mitchell tool is found on this computer. Please click Cancel to reinitiate enrollment from a computer with the Mitchell tool OR, click Continue to proceed with enrollment and a support team member will call you. You may also call the support team at  800-555-0100 for immediate assistance.",
-                        strCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+                        "TALSAVEX", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                         MessageBoxManager.Unregister();
                         // OK (shown as "Continue") goes on without supported software. Cancel
                         // records the attempt and exits.
@@ -485,8 +481,7 @@ namespace GaldeTra
                 }
                 else
                 {
-                    msg = "Please Accept Terms and Condition.";
-                    MessageBox.Show(this, msg, "TALSAVEX", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Please Accept Terms and Condition.", "TALSAVEX", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
 

@@ -123,8 +123,7 @@ namespace GaldeTra
         public string GetMachineName()
         {
             //Get Machine Name
-            string hostname = System.Environment.MachineName;
-            return hostname;
+            return System.Environment.MachineName;
         }
 
 

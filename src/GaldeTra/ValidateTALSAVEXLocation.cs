@@ -56,11 +56,9 @@ namespace GaldeTra
             string returnCode = string.Empty;
             try
             {
-                // The only parameter sent is CompCode. The machine name is fetched but not
-                // included in this request.
+                // The only parameter sent is CompCode; the machine name is not part of this
+                // request.
                 System.Collections.Specialized.NameValueCollection querystring = new System.Collections.Specialized.NameValueCollection();
-
-                string machineName = GetMachineName();
 
                 querystring["CompCode"] = compCode;
                 outputMessage = DownloadFileEx(URL, querystring);
@@ -146,8 +144,7 @@ namespace GaldeTra
 
         public string GetMachineName()
         {
-            string hostname = System.Environment.MachineName;
-            return hostname;
+            return System.Environment.MachineName;
         }
 
 
