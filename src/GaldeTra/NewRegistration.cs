@@ -232,7 +232,6 @@ namespace GaldeTra
             try
             {
 
-                string mitchellVersion = ZenviLio.GetMitchelinfo.GetMitchelVersion;
                 string machineName = GetMachineName();
                 System.Collections.Specialized.NameValueCollection arguments = new System.Collections.Specialized.NameValueCollection();
                 arguments["CName"] = cName;
